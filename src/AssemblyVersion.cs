@@ -14,3 +14,4 @@ using System.Runtime.CompilerServices;
 //
 
 [assembly: AssemblyVersion("12.1.20121.2236")]
+[assembly: System.Drawing.BitmapSuffixInSameAssembly]

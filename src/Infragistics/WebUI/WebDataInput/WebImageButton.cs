@@ -224,6 +224,17 @@ namespace Infragistics.WebUI.WebDataInput
 		{
 			return renderUp ? new RenderUpLevelImageButton(this) : base.CreateRenderer(renderUp);
 		}
+
+
+		/// <summary>
+		/// Restores the view state; values of <see cref="RoundedCorners"/> restored with it are read
+		/// through that object, so it must exist.
+		/// </summary>
+		protected override void LoadViewState(object savedState)
+		{
+			base.LoadViewState(savedState);
+			_ = this.RoundedCorners;
+		}
 		
 
 		public override bool IsValidationEnabled()
@@ -457,7 +468,7 @@ namespace Infragistics.WebUI.WebDataInput
 			}
 
 			ButtonRoundedCorners rounded = this.RoundedCorners;
-			if ( rounded.RenderingType == ButtonRoundedCornersType.AutomaticForXPThemeOnly )
+			if ( rounded.RenderingType == ButtonRoundedCornersType.Auto )
 			{
 				Style s0;
 
@@ -674,7 +685,7 @@ namespace Infragistics.WebUI.WebDataInput
 
 			ButtonRoundedCorners rounded = this.RoundedCorners;
 
-			if ( rounded.RenderingType == ButtonRoundedCornersType.AutomaticForXPThemeOnly )
+			if ( rounded.RenderingType == ButtonRoundedCornersType.Auto )
 			{
 				Style s0;
 
