@@ -1,0 +1,9 @@
+<%@ Page Language="C#" EnableEventValidation="false" %>
+<%@ Register Assembly="Midenix.WebUI.WebDataInput.v12.1" Namespace="Infragistics.WebUI.WebDataInput" TagPrefix="ig" %>
+<script runat="server">
+void Go_Click(object sender, ButtonEventArgs e) { log.Text += "Click:" + e.Action + ";"; }
+</script>
+<html><body><form runat="server">
+<asp:Label ID="log" runat="server" EnableViewState="false" />
+<ig:WebImageButton ID="go" runat="server" Text="Go" OnClick="Go_Click" />
+</form></body></html>
