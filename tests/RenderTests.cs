@@ -31,7 +31,7 @@ public class RenderTests
 	[Fact]
 	public void DisabledButtonShowsItsImageAndPostsNothing()
 	{
-		Assert.Contains("<div id=\"off\">", Html);
+		Assert.Contains("<button type=\"button\" id=\"off\" disabled=\"disabled\">", Html);
 		Assert.NotEqual(Url("#xp .igb_b"), Url("#off .igb_b"));
 		Assert.DoesNotContain("#off:hover", Html);
 	}

@@ -34,7 +34,7 @@ namespace Infragistics.WebUI.WebDataInput
 	using Style = Infragistics.WebUI.Shared.Style;
 
 	/// <summary>
-	/// Renders a <see cref="WebImageButton"/> for a browser that runs script: one focusable element
+	/// Renders a <see cref="WebImageButton"/> for a browser that runs script: one button element
 	/// that posts back by script, with CSS rules for the appearance of each state and its rounded
 	/// corners drawn by images or by table cells.
 	/// </summary>
@@ -78,7 +78,9 @@ namespace Infragistics.WebUI.WebDataInput
 			ButtonAppearance[] appearances = { b.Appearance, b.HoverAppearance, b.FocusAppearance, b.PressedAppearance, b.DisabledAppearance };
 			StringBuilder css = new StringBuilder();
 
-			Rule(css, id, "display:inline-block;text-align:center;vertical-align:middle;cursor:" + ( enabled ? "pointer;" : "default;" )
+			// A button element keeps the browser's own look where no appearance replaces it.
+			Rule(css, id, "display:inline-block;padding:0;text-align:center;vertical-align:middle;cursor:" + ( enabled ? "pointer;" : "default;" )
+				+ ( ( image != null || table ) ? "border:none;background:none;" : string.Empty )
 				+ ( ( image != null ) ? string.Format(CultureInfo.InvariantCulture, "max-width:{0}px;max-height:{1}px;",
 					b.GetRoundedWidthHeight(true, true), b.GetRoundedWidthHeight(false, true)) : string.Empty ));
 			Rule(css, id + " .igb_i", "padding:2px 6px;white-space:nowrap");
@@ -119,6 +121,7 @@ namespace Infragistics.WebUI.WebDataInput
 			writer.Write(css.ToString());
 			writer.RenderEndTag();
 
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "button");
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, b.ClientID);
 			if ( style.CssClass.Length > 0 )
 				writer.AddAttribute(HtmlTextWriterAttribute.Class, style.CssClass);
@@ -126,14 +129,16 @@ namespace Infragistics.WebUI.WebDataInput
 				writer.AddAttribute(HtmlTextWriterAttribute.Title, b.ToolTip);
 			if ( b.AccessKey.Length > 0 )
 				writer.AddAttribute(HtmlTextWriterAttribute.Accesskey, b.AccessKey);
-			if ( enabled )
+			if ( !enabled )
+				writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+			else
 			{
 				writer.AddAttribute(HtmlTextWriterAttribute.Tabindex, b.TabIndex.ToString(CultureInfo.InvariantCulture));
 				writer.AddAttribute(HtmlTextWriterAttribute.Onclick, this.PostBack(ButtonPostBackAction.MouseClick));
 				writer.AddAttribute("onkeydown", "if(event.keyCode==13){" + this.PostBack(ButtonPostBackAction.EnterKey)
 					+ ";return false;}if(event.keyCode==32){" + this.PostBack(ButtonPostBackAction.SpaceKey) + ";return false;}");
 			}
-			writer.RenderBeginTag(HtmlTextWriterTag.Div);
+			writer.RenderBeginTag(HtmlTextWriterTag.Button);
 
 			string content = "<div class=\"igb_i\">" + HttpUtility.HtmlEncode(b.Text) + "</div>";
 			const string Table = "<table cellspacing=\"0\" cellpadding=\"0\" style=\"border-collapse:collapse;width:100%\">";
