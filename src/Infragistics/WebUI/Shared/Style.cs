@@ -1,6 +1,5 @@
 namespace Infragistics.WebUI.Shared
 {
-	using System;
 	using System.Drawing;
 	using System.Globalization;
 	using System.ComponentModel;

@@ -26,11 +26,17 @@ namespace Infragistics.WebUI.WebDataInput
 	[AttributeUsage(AttributeTargets.All)]
 	internal sealed class LocalizedDescriptionAttribute : DescriptionAttribute
 	{
+		/// <summary>
+		/// Initializes a new instance with the name of the string.
+		/// </summary>
 		public LocalizedDescriptionAttribute(string name)
 			: base(name)
 		{
 		}
 
+		/// <summary>
+		/// Gets the localized string, or the name where the resources have none.
+		/// </summary>
 		public override string Description
 		{
 			get { return SR.GetString(this.DescriptionValue) ?? this.DescriptionValue; }
@@ -43,11 +49,17 @@ namespace Infragistics.WebUI.WebDataInput
 	[AttributeUsage(AttributeTargets.All)]
 	internal sealed class LocalizedCategoryAttribute : CategoryAttribute
 	{
+		/// <summary>
+		/// Initializes a new instance with the name of the string.
+		/// </summary>
 		public LocalizedCategoryAttribute(string name)
 			: base(name)
 		{
 		}
 
+		/// <summary>
+		/// Returns the localized string of the name, or null where the resources have none.
+		/// </summary>
 		protected override string GetLocalizedString(string value)
 		{
 			return SR.GetString(value);

@@ -29,7 +29,6 @@ namespace Infragistics.WebUI.WebControls.Buttons
 		/// Gets or sets the text of the button.
 		/// </summary>
 		[Category("Appearance"), DefaultValue("")]
-		[Bindable(true)]
 		public string Text
 		{
 			get
