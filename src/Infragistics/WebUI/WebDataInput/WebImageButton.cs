@@ -323,7 +323,7 @@ namespace Infragistics.WebUI.WebDataInput
 				this.Command(this, ce);
 
 			if ( this.IButtonControlCommand != null )
-				this.IButtonControlCommand(this, ce);
+				this.IButtonControlCommand(this, ce ?? new CommandEventArgs(this.CommandName, this.CommandArgument));
 
 			if ( ce != null )
 				RaiseBubbleEvent(this, ce);
@@ -494,21 +494,16 @@ namespace Infragistics.WebUI.WebDataInput
 					System.Web.UI.WebControls.Style w = noStyle ? this.ControlStyle : s;
 					int mode = 0x00;
 
-					if ( noStyle )
-						mode = 3;
-					else
-					{
-						if ( w.Width.Type == UnitType.Pixel && w.Width.Value > 180
-								|| ( !noStyle && ( rounded.MaxWidth > 180
-										|| rounded.MaxWidth == 180 && this.Text.Length > 25 ) ) )
-							mode |= 1;
+					if ( w.Width.Type == UnitType.Pixel && w.Width.Value > 180
+							|| ( !noStyle && ( rounded.MaxWidth > 180
+									|| rounded.MaxWidth == 180 && this.Text.Length > 25 ) ) )
+						mode |= 1;
 
-						if ( w.Height.Type == UnitType.Pixel && w.Height.Value > 26
-								|| ( !noStyle && ( rounded.MaxHeight > 30 || rounded.MaxHeight == 30
-										&& ( this.Alignments.TextImage == ButtonTextImageAlign.ImageTopTextBottom
-												|| this.Alignments.TextImage == ButtonTextImageAlign.TextTopImageBottom ) ) ) )
-							mode |= 2;
-					}
+					if ( w.Height.Type == UnitType.Pixel && w.Height.Value > 26
+							|| ( !noStyle && ( rounded.MaxHeight > 30 || rounded.MaxHeight == 30
+									&& ( this.Alignments.TextImage == ButtonTextImageAlign.ImageTopTextBottom
+											|| this.Alignments.TextImage == ButtonTextImageAlign.TextTopImageBottom ) ) ) )
+						mode |= 2;
 
 					if ( ( mode & 1 ) != 0 )
 						rounded.MaxWidth = 400;
