@@ -4,7 +4,6 @@ namespace Infragistics.WebUI.WebDataInput
 	using System.Drawing.Design;
 	using System.Web.UI;
 	using System.ComponentModel;	
-	using UltraWebControl = Infragistics.WebUI.WebControls.WebControlBase;	
 
 	/// <summary>
 	/// Declares all properties of the rounded corner images 
@@ -411,7 +410,7 @@ namespace Infragistics.WebUI.WebDataInput
 			// Was previously calling ApplyChanges which was causing Visual
 			// Studio to show an error (see bug #2720)
             if (owner != null)
-				((UltraWebControl)owner).UpdateDesigner("RoundedCorners" );
+				owner.UpdateDesigner("RoundedCorners" );
 		}
 
 		#endregion
@@ -454,7 +453,7 @@ namespace Infragistics.WebUI.WebDataInput
 				String path = this.ImageAt ( i );
 				if (path != null && path.Length > 0  ) 
 				{
-					return true;;
+					return true;
 				}
 			}
 			return false;

@@ -274,9 +274,8 @@ namespace Infragistics.WebUI.WebDataInput
 
 				if ( ctx != null )
 				{
-					const string validationRequestKey = ValidationRequestKey;
-					string key = validationRequestKey + this.UniqueID;
-					if ( validationRequestKey.Equals(ctx.Items[key] as string) )
+					string key = ValidationRequestKey + this.UniqueID;
+					if ( ValidationRequestKey.Equals(ctx.Items[key] as string) )
 						p.Validate(ValidationGroup);
 				}
 			}
