@@ -26,7 +26,7 @@ namespace Infragistics.WebUI.WebDataInput
 	[DefaultEvent("Click")]
 	[DefaultProperty("Text")]
 	[ToolboxBitmap(typeof(WebImageButton), "WebImageButton.png"),
-		Designer("Infragistics.WebUI.WebDataInput.Design.WebImageButtonDesigner, Midenix.WebUI.WebDataInput.v12.1.Design, Version=12.1.20121.2236, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
+		Designer(AssemblyRef.ImageButtonDesigner)]
 	[UltraLicenseAttribute("WebImageButton")]
 	[ToolboxData("<{0}:WebImageButton runat=server></{0}:WebImageButton>")]
 	[IntellisenseTargetNamespace("http://schemas.example/ASPNET/WebControls/WebDataInput")]
