@@ -286,7 +286,7 @@ namespace Infragistics.WebUI.WebDataInput
 
 		protected override void OnClick(int action)
 		{
-			if ( action < 0 || action > 4 )
+			if ( action < (int)ButtonPostBackAction.MouseClick || action > (int)ButtonPostBackAction.Custom )
 				return;
 
 			if ( this.IsValidationEnabled() )
@@ -493,13 +493,13 @@ namespace Infragistics.WebUI.WebDataInput
 					System.Web.UI.WebControls.Style w = noStyle ? this.ControlStyle : s;
 					int mode = 0x00;
 
-					if ( w.Width.Type == UnitType.Pixel && w.Width.Value > 180
-							|| ( !noStyle && ( rounded.MaxWidth > 180
-									|| rounded.MaxWidth == 180 && this.Text.Length > 25 ) ) )
+					if ( w.Width.Type == UnitType.Pixel && w.Width.Value > ButtonRoundedCorners.DefMaxWidth
+							|| ( !noStyle && ( rounded.MaxWidth > ButtonRoundedCorners.DefMaxWidth
+									|| rounded.MaxWidth == ButtonRoundedCorners.DefMaxWidth && this.Text.Length > 25 ) ) )
 						mode |= 1;
 
 					if ( w.Height.Type == UnitType.Pixel && w.Height.Value > 26
-							|| ( !noStyle && ( rounded.MaxHeight > 30 || rounded.MaxHeight == 30
+							|| ( !noStyle && ( rounded.MaxHeight > ButtonRoundedCorners.DefMaxHeight || rounded.MaxHeight == ButtonRoundedCorners.DefMaxHeight
 									&& ( this.Alignments.TextImage == ButtonTextImageAlign.ImageTopTextBottom
 											|| this.Alignments.TextImage == ButtonTextImageAlign.TextTopImageBottom ) ) ) )
 						mode |= 2;
@@ -1003,14 +1003,12 @@ namespace Infragistics.WebUI.WebDataInput
 
 			if ( str.Length > 40 )
 			{
-				string sl;
+				string name = str.ToString();
 
-				sl = str.ToString();
-
-				if ( sl.StartsWith(ResImagePath) )
+				if ( name.StartsWith(ResImagePath) )
 				{
 					return (this.Page != null) ? Infragistics.WebUI.Shared.Util.ClientScript
-															.GetWebResourceUrl(this.Page, typeof(WebImageButton), sl) : string.Empty;
+															.GetWebResourceUrl(this.Page, typeof(WebImageButton), name) : string.Empty;
 				}
 			}
 
