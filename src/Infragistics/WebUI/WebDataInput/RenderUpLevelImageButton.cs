@@ -71,7 +71,7 @@ namespace Infragistics.WebUI.WebDataInput
 		public override void Render(HtmlTextWriter writer, Style style)
 		{
 			WebButtonBase b = this.owner;
-			bool enabled = b.Enabled0;
+			bool enabled = b.IsEnabledWithParents;
 			string image = b.GetRoundedImage();
 			bool table = image == null && b.IsRoundedTable();
 			string id = "#" + b.ClientID;

@@ -942,7 +942,7 @@ namespace Infragistics.WebUI.WebDataInput
 			)
 				return null;
 
-			string url = (this.Enabled0) ? this.RoundedCorners.ImageUrl : this.RoundedCorners.DisabledImageUrl;
+			string url = (this.IsEnabled) ? this.RoundedCorners.ImageUrl : this.RoundedCorners.DisabledImageUrl;
 
 			if ( url.Length == 0 )
 				url = this.RoundedCorners.ImageUrl;

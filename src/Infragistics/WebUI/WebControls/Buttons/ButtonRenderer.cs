@@ -28,7 +28,7 @@ namespace Infragistics.WebUI.WebControls.Buttons
 		/// </summary>
 		public override void Render(HtmlTextWriter writer, Style style)
 		{
-			bool enabled = this.owner.Enabled0;
+			bool enabled = this.owner.IsEnabledWithParents;
 
 			if ( enabled )
 				this.owner.Page.ClientScript.RegisterForEventValidation(this.owner.UniqueID);

@@ -152,10 +152,11 @@ namespace Infragistics.WebUI.WebControls.Buttons
 		}
 
 		/// <summary>
-		/// Gets whether the button and all its parents are enabled.
+		/// Gets whether the button and all its parents are enabled: <see cref="System.Web.UI.WebControls.WebControl.IsEnabled"/>
+		/// for the renderers.
 		/// </summary>
 		[Browsable(false)]
-		public bool Enabled0
+		public bool IsEnabledWithParents
 		{
 			get { return this.IsEnabled; }
 		}
